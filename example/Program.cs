@@ -29,6 +29,8 @@ namespace Izlozba.Servis.Example
 				Console.WriteLine($"{u.Uzgajivac_ID} {u.Ime}");
 			foreach (var i in dm.Vrsta_Izlozbe.Find(vrsta.Vrsta_Izlozbe_ID).Izlozba)
 				Console.WriteLine($"{vrsta.Ime_Vrste}: {i.Ime_izlozbe} {i.Prvi_dan:d}-{i.Zadnji_dan:d}");
+			foreach (var n in dm.sp_rpt_naljepnice(izlozba.Izlozba_ID))
+				Console.WriteLine($"{n.SlovoGrupe}{n.Broj_Klase} {n.Ime_Klase}, kavez {n.Broj_Kafeza}: {n.Ime}, {n.Ime_Drustva}, sudac {n.Ime_sudije}");
 		}
 	}
 }

@@ -1,6 +1,8 @@
 namespace Izlozba.Servis.DAL
 {
 	using System;
+	using System.Collections.Generic;
+	using System.Linq;
 	using Microsoft.EntityFrameworkCore;
 
 	public class DBEntities : DbContext
@@ -37,5 +39,31 @@ namespace Izlozba.Servis.DAL
 			modelBuilder.Entity<Uzgajivac>().HasMany(e => e.Ptica1).WithOne().HasForeignKey(e => e.Sudac_ID);
 			modelBuilder.Entity<Vrsta_Izlozbe>().HasMany(e => e.Izlozba).WithOne().HasForeignKey(e => e.Vrsta_Izlozbe_ID);
 		}
+
+		public virtual List<sp_rpt_NeocjenjenePtice_Result> sp_rpt_NeocjenjenePtice(int Izlozba_ID)
+			=> Call<sp_rpt_NeocjenjenePtice_Result>(nameof(sp_rpt_NeocjenjenePtice), Izlozba_ID);
+		public virtual List<sp_rpt_OsvojeniBodoviIMedaljePoDrustvima_Result> sp_rpt_OsvojeniBodoviIMedaljePoDrustvima(int Izlozba_ID)
+			=> Call<sp_rpt_OsvojeniBodoviIMedaljePoDrustvima_Result>(nameof(sp_rpt_OsvojeniBodoviIMedaljePoDrustvima), Izlozba_ID);
+		public virtual List<sp_rpt_OsvojeniBodoviIMedaljePoIzlagacima_Result> sp_rpt_OsvojeniBodoviIMedaljePoIzlagacima(int Izlozba_ID)
+			=> Call<sp_rpt_OsvojeniBodoviIMedaljePoIzlagacima_Result>(nameof(sp_rpt_OsvojeniBodoviIMedaljePoIzlagacima), Izlozba_ID);
+		public virtual List<sp_rpt_PopisIzlagaca_Result> sp_rpt_PopisIzlagaca(int Izlozba_ID)
+			=> Call<sp_rpt_PopisIzlagaca_Result>(nameof(sp_rpt_PopisIzlagaca), Izlozba_ID);
+		public virtual List<sp_rpt_PrijavljenePticePoIzlozbi_Result> sp_rpt_PrijavljenePticePoIzlozbi(int Izlozba_ID)
+			=> Call<sp_rpt_PrijavljenePticePoIzlozbi_Result>(nameof(sp_rpt_PrijavljenePticePoIzlozbi), Izlozba_ID);
+		public virtual List<sp_rpt_PticeISuci_Result> sp_rpt_PticeISuci(int Izlozba_ID)
+			=> Call<sp_rpt_PticeISuci_Result>(nameof(sp_rpt_PticeISuci), Izlozba_ID);
+		public virtual List<sp_rpt_nagradjeniIzlagaci_Result> sp_rpt_nagradjeniIzlagaci(int Izlozba_ID)
+			=> Call<sp_rpt_nagradjeniIzlagaci_Result>(nameof(sp_rpt_nagradjeniIzlagaci), Izlozba_ID);
+		public virtual List<sp_rpt_nagradjeniIzlagaciGrupe_Result1> sp_rpt_nagradjeniIzlagaciGrupe(int Izlozba_ID)
+			=> Call<sp_rpt_nagradjeniIzlagaciGrupe_Result1>(nameof(sp_rpt_nagradjeniIzlagaciGrupe), Izlozba_ID);
+		public virtual List<sp_rpt_naljepnice_Result> sp_rpt_naljepnice(int Izlozba_ID)
+			=> Call<sp_rpt_naljepnice_Result>(nameof(sp_rpt_naljepnice), Izlozba_ID);
+		public virtual List<sp_rpt_naljepnice_kol_Result> sp_rpt_naljepnice_kol(int Izlozba_ID)
+			=> Call<sp_rpt_naljepnice_kol_Result>(nameof(sp_rpt_naljepnice_kol), Izlozba_ID);
+		public virtual List<sp_rpt_naljepnice_poj_Result> sp_rpt_naljepnice_poj(int Izlozba_ID)
+			=> Call<sp_rpt_naljepnice_poj_Result>(nameof(sp_rpt_naljepnice_poj), Izlozba_ID);
+
+		List<T> Call<T>(string procedure, int Izlozba_ID)
+			=> Database.SqlQueryRaw<T>("CALL " + procedure + "({0})", Izlozba_ID).ToList();
 	}
 }
