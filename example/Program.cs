@@ -25,7 +25,7 @@ namespace Izlozba.Servis.Example
 			dm.SaveChanges();
 			dm.ChangeTracker.Clear();
 
-			foreach (var u in dm.Uzgajivac.Select(u => new UzgajivaciIDiIme { Uzgajivac_ID = u.Uzgajivac_ID, Ime = u.Ime }))
+			foreach (var u in dm.Uzgajivac.Select(e => new UzgajivaciIDiIme { Uzgajivac_ID = e.Uzgajivac_ID, Ime = e.Ime }))
 				Console.WriteLine($"{u.Uzgajivac_ID} {u.Ime}");
 			foreach (var i in dm.Vrsta_Izlozbe.Find(vrsta.Vrsta_Izlozbe_ID).Izlozba)
 				Console.WriteLine($"{vrsta.Ime_Vrste}: {i.Ime_izlozbe} {i.Prvi_dan:d}-{i.Zadnji_dan:d}");
