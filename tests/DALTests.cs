@@ -13,7 +13,7 @@ namespace Izlozba.Servis.Tests
 	{
 		static readonly DBEntities dm = Connection.dm;
 
-		static void Save(params object[] entities)
+		internal static void Save(params object[] entities)
 		{
 			dm.AddRange(entities);
 			dm.SaveChanges();

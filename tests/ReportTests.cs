@@ -22,8 +22,7 @@ namespace Izlozba.Servis.Tests
 			var druga = new Izlozba { Ime_izlozbe = "Druga" };
 			vrsta.Izlozba.Add(izlozba);
 			vrsta.Izlozba.Add(druga);
-			dm.AddRange(ivo, marko, sudac, vrsta);
-			dm.SaveChanges();
+			DALTests.Save(ivo, marko, sudac, vrsta);
 			Ptica Entry(Uzgajivac u, int klasa, int kafez, string prsten, int? ocjena, int? mjesto, int? izlozba_ID = null)
 			{
 				var p = new Ptica { Izlozba_ID = izlozba_ID ?? izlozba.Izlozba_ID, Klasa_ID = klasa, Broj_Kafeza = kafez, Broj_Prstena1 = prsten, Ocjena1 = ocjena, Mjesto = mjesto };
