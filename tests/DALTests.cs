@@ -4,6 +4,8 @@ namespace Izlozba.Servis.Tests
 {
 	using System;
 	using System.Linq;
+	using System.Threading;
+	using System.Threading.Tasks;
 	using BLL;
 	using DAL;
 	using Microsoft.EntityFrameworkCore;
@@ -23,6 +25,21 @@ namespace Izlozba.Servis.Tests
 		{
 			dm.ChangeTracker.Clear();
 			return dm.Find<T>(id);
+		}
+
+		[Fact]
+		public async Task EachRequestHasItsOwnContextAndSeesOthersChanges()
+		{
+			var d = new Drustvo { Naziv = "Stari" };
+			Save(d);
+			Task<T> Request<T>(Func<T> job)
+			{
+				using (ExecutionContext.SuppressFlow())
+					return Task.Run(job);
+			}
+			Assert.NotSame(await Request(() => Connection.dm), await Request(() => Connection.dm));
+			await Request(() => Connection.dm.Database.ExecuteSqlRaw("UPDATE Drustvo SET Naziv = 'Novi' WHERE Drustvo_ID = {0}", d.Drustvo_ID));
+			Assert.Equal("Novi", await Request(() => Connection.dm.Drustvo.Find(d.Drustvo_ID).Naziv));
 		}
 
 		[Fact]

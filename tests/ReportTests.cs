@@ -38,7 +38,7 @@ namespace Izlozba.Servis.Tests
 			Entry(marko, 1, 3, "R6", null, null);
 			Entry(marko, 3, 4, null, 89, 3);
 			Entry(ivo, 1, 1, "R7", 95, 1, druga.Izlozba_ID);
-			dm.SaveChanges();
+			DALTests.Save();
 			return izlozba.Izlozba_ID;
 		}
 

@@ -8,9 +8,11 @@ namespace Izlozba.Servis.BLL
 		}
 
 		/// <summary>
-		/// A single context shared by every caller for the whole process; Entity Framework contexts
-		/// are not thread-safe.
+		/// The context of the calling request: made on first use in each logical call flow and shared with the tasks
+		/// that flow starts after that, as Entity Framework contexts are not thread-safe and must not live for the whole process.
 		/// </summary>
-		public static DAL.DBEntities dm = new DAL.DBEntities();
+		public static DAL.DBEntities dm => context.Value ??= new DAL.DBEntities();
+
+		static readonly System.Threading.AsyncLocal<DAL.DBEntities> context = new System.Threading.AsyncLocal<DAL.DBEntities>();
 	}
 }
